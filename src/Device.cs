@@ -29,6 +29,7 @@ namespace Intermec.DataCollection
         internal bool _Online;
         internal bool _Trigger;
         internal bool _ContinuesScan;
+        private VirtualWedgeException hr = new VirtualWedgeException(0, "");
         #endregion
         #region PUBLIC_VARIABLES
         public bool ScannerEnable

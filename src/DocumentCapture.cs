@@ -261,6 +261,7 @@ namespace Intermec.DataCollection
             // event handler on that thread, so handlers run on whichever thread built the
             // component.
             FormsCtrl = new Control();
+            FormsCtrl.CreateControl();
             // DocCalledDispose is static. Clearing it affects every instance, and it happens
             // before the single-instance check below.
             DocCalledDispose = false;
