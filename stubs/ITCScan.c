@@ -5,6 +5,7 @@
  * with no device picked fails. StubGetScannerState, its own export, reads the states back.
  */
 #include <pthread.h>
+#include <stddef.h>
 
 #define DEVICES 16
 #define E_FAIL 0x80004005u
@@ -60,40 +61,34 @@ int ITCSCAN_GetScannerEnable(int comHandle, int *enable)
     return s ? 0 : (int)E_FAIL;
 }
 
-int ITCSCAN_SetScannerEnable(int comHandle, int enable)
+/* Sets one state of the picked device. */
+static int setState(size_t field, int value)
 {
     Scanner *s;
-    (void)comHandle;
     pthread_mutex_lock(&lock);
     s = take();
     if (s)
-        s->enable = enable;
+        *(int *)((char *)s + field) = value;
     pthread_mutex_unlock(&lock);
     return s ? 0 : (int)E_FAIL;
+}
+
+int ITCSCAN_SetScannerEnable(int comHandle, int enable)
+{
+    (void)comHandle;
+    return setState(offsetof(Scanner, enable), enable);
 }
 
 int ITCSCAN_SetTriggerScanner(int comHandle, int trigger)
 {
-    Scanner *s;
     (void)comHandle;
-    pthread_mutex_lock(&lock);
-    s = take();
-    if (s)
-        s->trigger = trigger != 0;
-    pthread_mutex_unlock(&lock);
-    return s ? 0 : (int)E_FAIL;
+    return setState(offsetof(Scanner, trigger), trigger != 0);
 }
 
 int ITCSCAN_SetReadLED(int comHandle, int led)
 {
-    Scanner *s;
     (void)comHandle;
-    pthread_mutex_lock(&lock);
-    s = take();
-    if (s)
-        s->led = led != 0;
-    pthread_mutex_unlock(&lock);
-    return s ? 0 : (int)E_FAIL;
+    return setState(offsetof(Scanner, led), led != 0);
 }
 
 /* The stand-in's own export: reads back a device's trigger and LED states. */

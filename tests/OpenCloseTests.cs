@@ -6,6 +6,25 @@ namespace Intermec.DataCollection.Tests
     public class OpenCloseTests
     {
         [Fact]
+        public void SourcesOpenWithTheirCapabilities()
+        {
+            StandIn.WithCapture(null, capture =>
+            {
+                Assert.Equal("any@1", capture.CurrentImageSource);
+                Assert.True(capture.SupportDocumentCapture);
+                Assert.True(capture.SupportSignatureCapture);
+                Assert.False(capture.SupportImageCapture);
+            });
+            StandIn.WithCapture("Camera", capture =>
+            {
+                Assert.Equal("Camera", capture.CurrentImageSource);
+                Assert.True(capture.SupportDocumentCapture);
+                Assert.True(capture.SupportSignatureCapture);
+                Assert.True(capture.SupportImageCapture);
+            });
+        }
+
+        [Fact]
         public void SourceOtherThanCameraIsRejected()
         {
             DocumentCaptureException e = Assert.Throws<DocumentCaptureException>(() => new DocumentCapture("camera"));
@@ -25,6 +44,8 @@ namespace Intermec.DataCollection.Tests
             {
                 first.Dispose();
             }
+            Assert.Throws<NullReferenceException>(() => first.FileNameTemplate);
+            Assert.Null(first.CurrentImageSource);
 
             DocumentCapture second = new DocumentCapture();
             second.Dispose();

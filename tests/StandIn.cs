@@ -21,6 +21,23 @@ namespace Intermec.DataCollection.Tests
         [DllImport("ITCScan.DLL")]
         internal static extern int StubGetScannerState(int deviceHandle, out int trigger, out int led);
 
+        /// <summary>
+        /// Opens a component on the source (null for the default one), runs the body and always
+        /// ends with Dispose() on the DocumentCapture reference.
+        /// </summary>
+        internal static void WithCapture(string source, Action<DocumentCapture> body)
+        {
+            DocumentCapture capture = source == null ? new DocumentCapture() : new DocumentCapture(source);
+            try
+            {
+                body(capture);
+            }
+            finally
+            {
+                capture.Dispose();
+            }
+        }
+
         internal static void QueueEvent(int eventId, byte[] payload)
         {
             StubQueueEvent(eventId, payload, payload.Length);
