@@ -140,14 +140,17 @@ static void queueEvent(int id, const unsigned char *payload, int size)
     pthread_cond_broadcast(&arrived);
 }
 
+static void dropFirst(void)
+{
+    free(queue[head].payload);
+    head = (head + 1) % EVENTS;
+    count--;
+}
+
 static void clearQueue(void)
 {
     while (count > 0)
-    {
-        free(queue[head].payload);
-        head = (head + 1) % EVENTS;
-        count--;
-    }
+        dropFirst();
 }
 
 int ITCIMAGER_Open(void)
@@ -228,9 +231,7 @@ int GetPDCImageEvent(int handle, int *eventId, unsigned char *message, int maxBy
         else
         {
             memcpy(message, e->payload, e->size);
-            free(e->payload);
-            head = (head + 1) % EVENTS;
-            count--;
+            dropFirst();
         }
     }
     pthread_mutex_unlock(&lock);
