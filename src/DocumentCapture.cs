@@ -296,113 +296,121 @@ namespace Intermec.DataCollection
             if (retValue == 0)  //success
             {
                 DocImageOpenSuccess = true;
-                // Counted only after a successful open. From here on, a throw out of this method
-                // leaves the driver open and the instance counted.
+                // Counted only after a successful open. A throw from here on disposes the
+                // component, which closes the driver and releases the count.
                 numberOfInstance = numberOfInstance + 1;
-                // CameraSupported is static. It gates the view finder members and the FocusMethod
-                // setter, and only the "Camera" source sets it.
-                if (ImageSource == CAMERA)
+                try
                 {
-                    CameraSupported = true;
-                }
-                else
-                {
-                    CameraSupported = false;
-                }
+                    // CameraSupported is static. It gates the view finder members and the FocusMethod
+                    // setter, and only the "Camera" source sets it.
+                    if (ImageSource == CAMERA)
+                    {
+                        CameraSupported = true;
+                    }
+                    else
+                    {
+                        CameraSupported = false;
+                    }
                 
-                //Get Remote Imager's capabilities                          
-                GetImagerCapability();
+                    //Get Remote Imager's capabilities                          
+                    GetImagerCapability();
 
-                // With no capability at all, this throws out of the constructor after the open
-                // succeeded and the instance was counted. The event thread is then never started.
-                if (!SupportDocumentCapture && !SupportImageCapture && !SupportSignatureCapture)
-                {
-                    DocCapResult = Intermec.DataCollection.DocumentCapture.METHOD_NOT_SUPPORTED;
+                    // With no capability at all, this throws out of the constructor, and the catch
+                    // below disposes the component. The event thread is then never started.
+                    if (!SupportDocumentCapture && !SupportImageCapture && !SupportSignatureCapture)
+                    {
+                        DocCapResult = Intermec.DataCollection.DocumentCapture.METHOD_NOT_SUPPORTED;
+                    }
+                    // Must run before the Create*Command calls, which branch on the color conversion
+                    // flags it sets. Those flags are read through getters that require
+                    // DocImageOpenSuccess, already set above.
+                    GetOtherCapability();
+
+                    // MDIImageConditioning is built only inside this branch. The document conditioning
+                    // properties depend on their METHOD_NOT_SUPPORTED throw to avoid reading it while
+                    // it is null.
+                    if (SupportDocumentCapture)
+                    {
+                        // The builder returns the length of its command array, 26 or 24 bytes. That
+                        // length is passed to the driver together with the array.
+                        int CIconfigSize = 0;
+                        byte DocCaptureConfigCategory = 0x77;
+                        byte DocCaptureConfigId = 0xc0;
+
+                        //Initialize Image conditioning for reading doc capture specific STCs
+                        CreateDocCapImageConditioningCommand(ref CIconfigSize);
+                        MDIImageConditioning = new ImageConditioning(DocCapImageSettingCommand, CIconfigSize, DocCaptureConfigCategory, DocCaptureConfigId);
+                    }
+
+                    // The video and snapshot conditioning objects exist only here. SupportImageCapture
+                    // can be true only for the Camera source, so for any other source both stay null.
+                    if (SupportImageCapture)
+                    {
+                        int CIconfigSize = 0;
+                        byte VideoConfigCategory = 0x6A;
+                        byte VideoConfigId = 0xC0;
+
+                        //Initialize Image conditioning for reading Video specific STCs
+                        CreateVideoImageConditioningCommand(ref CIconfigSize);
+                        VideoImageConditioning = new ImageConditioning(VideoImageSettingCommand, CIconfigSize, VideoConfigCategory, VideoConfigId);
+
+                        int SNAPSHOTCIconfigSize = 0;
+                        byte SnapShotConfigCategory = 0x6A;
+                        byte SnapShotConfigId = 0xC1;
+
+                        //Initialize Image conditioning for reading SnapShot specific STCs
+                        CreateSnapShotImageConditioningCommand(ref SNAPSHOTCIconfigSize);
+                        SnapShotImageConditioning = new ImageConditioning(SnapShotImageSettingCommand, SNAPSHOTCIconfigSize, SnapShotConfigCategory, SnapShotConfigId);
+                    }
+
+                    // The reading thread raises SnapshotCapture only with a file name, so snapshots
+                    // are always set to be stored in files. SnapShotNotification is private, so
+                    // applications cannot change this.
+                    if (SupportImageCapture)
+                    {
+                        //Always save image to files
+                        SnapShotNotification = SnapshotNotificationType.StoredInFiles;
+                    }
+
+                    // Signature notification is reset to image-only files at every open. An
+                    // application that wants barcode data has to set SignatureNotification again after
+                    // construction.
+                    if (SupportSignatureCapture)
+                    {
+                        //Always save image to files
+                        SignatureNotification = SignatureNotificationType.StoredImageInFiles;
+
+                        // Initialize Signature Scenario
+                        SignatureScenario1 = new DocumentSignatureScenario(0);
+                        // SignatureScenario1 on the line above takes index 0. The four scenarios use
+                        // indexes 0 to 3 and stay null when signature capture is not supported.
+                        SignatureScenario2 = new DocumentSignatureScenario(1);
+                        SignatureScenario3 = new DocumentSignatureScenario(2);
+                        SignatureScenario4 = new DocumentSignatureScenario(3);
+                    }
+
+                    //Initialize Imager Configuration Category property values
+                    GetFocusConfigValue();
+                    // The focus read above, and the flash and torch reads here, happen once per open.
+                    // The support flags and the default, increment, minimum and maximum getters all
+                    // return these cached values without asking the device again.
+                    GetFlashConfigValue();
+                    GetTorchConfigValue();
+
+                    //Start the event reading thread
+                    workerThread = new Thread(new ThreadStart(ReadProDocCapData));
+                    // A background thread, so a pending GetPDCImageEvent call does not keep the
+                    // process alive after the application exits.
+                    workerThread.IsBackground = true;
+                    // Started last, so every field the event loop reads is in place before the first
+                    // event can arrive.
+                    workerThread.Start();
                 }
-                // Must run before the Create*Command calls, which branch on the color conversion
-                // flags it sets. Those flags are read through getters that require
-                // DocImageOpenSuccess, already set above.
-                GetOtherCapability();
-
-                // MDIImageConditioning is built only inside this branch. The document conditioning
-                // properties depend on their METHOD_NOT_SUPPORTED throw to avoid reading it while
-                // it is null.
-                if (SupportDocumentCapture)
+                catch
                 {
-                    // The builder returns the length of its command array, 26 or 24 bytes. That
-                    // length is passed to the driver together with the array.
-                    int CIconfigSize = 0;
-                    byte DocCaptureConfigCategory = 0x77;
-                    byte DocCaptureConfigId = 0xc0;
-
-                    //Initialize Image conditioning for reading doc capture specific STCs
-                    CreateDocCapImageConditioningCommand(ref CIconfigSize);
-                    MDIImageConditioning = new ImageConditioning(DocCapImageSettingCommand, CIconfigSize, DocCaptureConfigCategory, DocCaptureConfigId);
+                    Dispose();
+                    throw;
                 }
-
-                // The video and snapshot conditioning objects exist only here. SupportImageCapture
-                // can be true only for the Camera source, so for any other source both stay null.
-                if (SupportImageCapture)
-                {
-                    int CIconfigSize = 0;
-                    byte VideoConfigCategory = 0x6A;
-                    byte VideoConfigId = 0xC0;
-
-                    //Initialize Image conditioning for reading Video specific STCs
-                    CreateVideoImageConditioningCommand(ref CIconfigSize);
-                    VideoImageConditioning = new ImageConditioning(VideoImageSettingCommand, CIconfigSize, VideoConfigCategory, VideoConfigId);
-
-                    int SNAPSHOTCIconfigSize = 0;
-                    byte SnapShotConfigCategory = 0x6A;
-                    byte SnapShotConfigId = 0xC1;
-
-                    //Initialize Image conditioning for reading SnapShot specific STCs
-                    CreateSnapShotImageConditioningCommand(ref SNAPSHOTCIconfigSize);
-                    SnapShotImageConditioning = new ImageConditioning(SnapShotImageSettingCommand, SNAPSHOTCIconfigSize, SnapShotConfigCategory, SnapShotConfigId);
-                }
-
-                // The reading thread raises SnapshotCapture only with a file name, so snapshots
-                // are always set to be stored in files. SnapShotNotification is private, so
-                // applications cannot change this.
-                if (SupportImageCapture)
-                {
-                    //Always save image to files
-                    SnapShotNotification = SnapshotNotificationType.StoredInFiles;
-                }
-
-                // Signature notification is reset to image-only files at every open. An
-                // application that wants barcode data has to set SignatureNotification again after
-                // construction.
-                if (SupportSignatureCapture)
-                {
-                    //Always save image to files
-                    SignatureNotification = SignatureNotificationType.StoredImageInFiles;
-
-                    // Initialize Signature Scenario
-                    SignatureScenario1 = new DocumentSignatureScenario(0);
-                    // SignatureScenario1 on the line above takes index 0. The four scenarios use
-                    // indexes 0 to 3 and stay null when signature capture is not supported.
-                    SignatureScenario2 = new DocumentSignatureScenario(1);
-                    SignatureScenario3 = new DocumentSignatureScenario(2);
-                    SignatureScenario4 = new DocumentSignatureScenario(3);
-                }
-
-                //Initialize Imager Configuration Category property values
-                GetFocusConfigValue();
-                // The focus read above, and the flash and torch reads here, happen once per open.
-                // The support flags and the default, increment, minimum and maximum getters all
-                // return these cached values without asking the device again.
-                GetFlashConfigValue();
-                GetTorchConfigValue();
-
-                //Start the event reading thread
-                workerThread = new Thread(new ThreadStart(ReadProDocCapData));
-                // A background thread, so a pending GetPDCImageEvent call does not keep the
-                // process alive after the application exits.
-                workerThread.IsBackground = true;
-                // Started last, so every field the event loop reads is in place before the first
-                // event can arrive.
-                workerThread.Start();
             }
             else //fail
             {
@@ -1104,31 +1112,31 @@ namespace Intermec.DataCollection
         {
             // Runs on the FormsCtrl thread. Clearing the args after the handler returns lets the
             // reading thread build fresh ones for the next capture.
-            captureHandler(this, docArgs);
+            captureHandler?.Invoke(this, docArgs);
             docArgs = null;
         }
 
         private void SnapshotCaptureInfo(object mySender, EventArgs myArgs)
         {
-            snapshotHandler(this, snapArgs);
+            snapshotHandler?.Invoke(this, snapArgs);
             snapArgs = null;
         }
 
         private void SignatureCaptureInfo(object mySender, EventArgs myArgs)
         {
-            signatureHandler(this, signatureArgs);
+            signatureHandler?.Invoke(this, signatureArgs);
             signatureArgs = null;
         }
 
         private void GuidanceInfo(object mySender, EventArgs myArgs)
         {
-            guidanceHandler(this, guidArgs);
+            guidanceHandler?.Invoke(this, guidArgs);
             guidArgs = null;
         }
 
         private void ErrorInfo(object mySender, EventArgs myArgs)
         {
-            errorHandler(this, ErrorArgs);
+            errorHandler?.Invoke(this, ErrorArgs);
             ErrorArgs = null;
         }
         #endregion Event reading
@@ -1462,6 +1470,9 @@ namespace Intermec.DataCollection
                 // Pairs with the increment in DocCapInit. Once it drops back to 0, a new component
                 // can be constructed.
                 numberOfInstance = numberOfInstance - 1;
+                // Cleared here too, so a later Dispose of either form neither closes nor counts
+                // again.
+                DocImageOpenSuccess = false;
             }
 
             if (MDIImageConditioning != null)

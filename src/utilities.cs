@@ -43,7 +43,7 @@ namespace Intermec.DataCollection
                 //Close the key
                 RegCloseKey(hBarcodeRegKey);
                 //Convert bytes to string
-                DefaultScannerName = System.Text.Encoding.Unicode.GetString(barcodeName, 0, dwBarcodeDataLen);
+                DefaultScannerName = System.Text.Encoding.Unicode.GetString(barcodeName, 0, dwBarcodeDataLen).TrimEnd('\0');
             }
             else //if we fail, throw an application exception
             {
@@ -73,7 +73,7 @@ namespace Intermec.DataCollection
                 //Close the key
                 RegCloseKey(hBarcodeRegKey);
                 //Convert bytes to string
-                return System.Text.Encoding.Unicode.GetString(barcodeName, 0, dwBarcodeDataLen);
+                return System.Text.Encoding.Unicode.GetString(barcodeName, 0, dwBarcodeDataLen).TrimEnd('\0');
             }
             else //if we fail, throw an application exception
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using Xunit;
 
 namespace Intermec.DataCollection.Tests
@@ -49,6 +50,40 @@ namespace Intermec.DataCollection.Tests
 
             DocumentCapture second = new DocumentCapture();
             second.Dispose();
+        }
+
+        [Fact]
+        public void ImagerWithNoCaptureCapabilityThrowsAndIsReleased()
+        {
+            StandIn.SetPDCAttribute(17, new StringBuilder("ImageCapture"));
+            try
+            {
+                DocumentCaptureException e = Assert.Throws<DocumentCaptureException>(() => new DocumentCapture());
+                Assert.Equal(-110, e.hResult);
+            }
+            finally
+            {
+                StandIn.SetPDCAttribute(17, new StringBuilder("ImageCapture,SignatureCapture,EMDI"));
+            }
+            StandIn.WithCapture(null, capture => Assert.True(capture.SupportDocumentCapture));
+        }
+
+        [Fact]
+        public void DisposeThroughIDisposableThenDisposeClosesOnce()
+        {
+            DocumentCapture first = new DocumentCapture();
+            ((IDisposable)first).Dispose();
+            first.Dispose();
+
+            DocumentCapture second = new DocumentCapture();
+            try
+            {
+                Assert.Throws<Exception>(() => new DocumentCapture("Camera"));
+            }
+            finally
+            {
+                second.Dispose();
+            }
         }
     }
 }
