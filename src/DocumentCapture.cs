@@ -3490,8 +3490,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetEnableDocumentCaptureCommand = new Byte[CommandSize];
 
-                GetEnableDocumentCaptureCommand[0] = (byte)0x77;
-                GetEnableDocumentCaptureCommand[1] = (byte)0x40;
+                GetEnableDocumentCaptureCommand[0] = 0x77;
+                GetEnableDocumentCaptureCommand[1] = 0x40;
                 Byte[] retBuffer = new Byte[1024];
 
                 //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -3537,8 +3537,8 @@ namespace Intermec.DataCollection
                         int configSize = 3;
                         Byte[] SetEnableDocumentCaptureCommand = new Byte[configSize];
 
-                        SetEnableDocumentCaptureCommand[0] = (byte)0x77;
-                        SetEnableDocumentCaptureCommand[1] = (byte)0x40;
+                        SetEnableDocumentCaptureCommand[0] = 0x77;
+                        SetEnableDocumentCaptureCommand[1] = 0x40;
                         // The enum number goes out as a single byte, so the values must stay
                         // within 0 to 255.
                         SetEnableDocumentCaptureCommand[2] = (byte)value;
@@ -3582,8 +3582,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetFocusCheckCommand = new Byte[CommandSize];
 
-                GetFocusCheckCommand[0] = (byte)0x77;
-                GetFocusCheckCommand[1] = (byte)0x44;
+                GetFocusCheckCommand[0] = 0x77;
+                GetFocusCheckCommand[1] = 0x44;
                 Byte[] retBuffer = new Byte[1024];
 
                 //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -3624,8 +3624,8 @@ namespace Intermec.DataCollection
                         int configSize = 3;
                         Byte[] FocusCheckCommand = new Byte[configSize];
 
-                        FocusCheckCommand[0] = (byte)0x77;
-                        FocusCheckCommand[1] = (byte)0x44;
+                        FocusCheckCommand[0] = 0x77;
+                        FocusCheckCommand[1] = 0x44;
                         FocusCheckCommand[2] = (byte)value;
 
                         retValue = SetConfigInfo(FocusCheckCommand, configSize);
@@ -3669,8 +3669,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetImageAreaCaptureRatioCommand = new Byte[CommandSize];
 
-                GetImageAreaCaptureRatioCommand[0] = (byte)0x77;
-                GetImageAreaCaptureRatioCommand[1] = (byte)0x48;
+                GetImageAreaCaptureRatioCommand[0] = 0x77;
+                GetImageAreaCaptureRatioCommand[1] = 0x48;
                 Byte[] retBuffer = new Byte[1024];
 
                 //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -3712,8 +3712,8 @@ namespace Intermec.DataCollection
                         int configSize = 3;
                         Byte[] ImageAreaCaptureRatioCommand = new Byte[configSize];
 
-                        ImageAreaCaptureRatioCommand[0] = (byte)0x77;
-                        ImageAreaCaptureRatioCommand[1] = (byte)0x48;
+                        ImageAreaCaptureRatioCommand[0] = 0x77;
+                        ImageAreaCaptureRatioCommand[1] = 0x48;
                         ImageAreaCaptureRatioCommand[2] = (byte)value;
 
                         retValue = SetConfigInfo(ImageAreaCaptureRatioCommand, configSize);
@@ -3751,8 +3751,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetPerspectiveCorrectionCommand = new Byte[CommandSize];
 
-                GetPerspectiveCorrectionCommand[0] = (byte)0x77;
-                GetPerspectiveCorrectionCommand[1] = (byte)0x50;
+                GetPerspectiveCorrectionCommand[0] = 0x77;
+                GetPerspectiveCorrectionCommand[1] = 0x50;
                 Byte[] retBuffer = new Byte[1024];
 
                 //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -3788,8 +3788,8 @@ namespace Intermec.DataCollection
                         int configSize = 3;
                         Byte[] PerspectiveCorrectionCommand = new Byte[configSize];
 
-                        PerspectiveCorrectionCommand[0] = (byte)0x77;
-                        PerspectiveCorrectionCommand[1] = (byte)0x50;
+                        PerspectiveCorrectionCommand[0] = 0x77;
+                        PerspectiveCorrectionCommand[1] = 0x50;
                         PerspectiveCorrectionCommand[2] = (byte)value;
 
                         retValue = SetConfigInfo(PerspectiveCorrectionCommand, configSize);
@@ -3826,8 +3826,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetIlluminationLevelCommand = new Byte[CommandSize];
 
-                GetIlluminationLevelCommand[0] = (byte)0x7B;
-                GetIlluminationLevelCommand[1] = (byte)0x46;
+                GetIlluminationLevelCommand[0] = 0x7B;
+                GetIlluminationLevelCommand[1] = 0x46;
                 Byte[] retBuffer = new Byte[1024];
 
                 //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -3864,8 +3864,8 @@ namespace Intermec.DataCollection
                         int configSize = 3;
                         Byte[] IlluminationLevelCommand = new Byte[configSize];
 
-                        IlluminationLevelCommand[0] = (byte)0x7B;
-                        IlluminationLevelCommand[1] = (byte)0x46;
+                        IlluminationLevelCommand[0] = 0x7B;
+                        IlluminationLevelCommand[1] = 0x46;
                         IlluminationLevelCommand[2] = (byte)value;
 
                         retValue = SetConfigInfo(IlluminationLevelCommand, configSize);
@@ -3902,8 +3902,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetTriggerEnableCommand = new Byte[CommandSize];
 
-                GetTriggerEnableCommand[0] = (byte)0x70;
-                GetTriggerEnableCommand[1] = (byte)0x41;
+                GetTriggerEnableCommand[0] = 0x70;
+                GetTriggerEnableCommand[1] = 0x41;
                 Byte[] retBuffer = new Byte[1024];
 
                 //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -3949,8 +3949,8 @@ namespace Intermec.DataCollection
                         int configSize = 3;
                         Byte[] TriggerEnableCommand = new Byte[configSize];
 
-                        TriggerEnableCommand[0] = (byte)0x70;
-                        TriggerEnableCommand[1] = (byte)0x41;
+                        TriggerEnableCommand[0] = 0x70;
+                        TriggerEnableCommand[1] = 0x41;
                         TriggerEnableCommand[2] = (byte)value;
 
                         retValue = SetConfigInfo(TriggerEnableCommand, configSize);
@@ -3989,8 +3989,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetTriggerPredefinedModeCommand = new Byte[2];
 
-                GetTriggerPredefinedModeCommand[0] = (byte)0x40;
-                GetTriggerPredefinedModeCommand[1] = (byte)0x51;
+                GetTriggerPredefinedModeCommand[0] = 0x40;
+                GetTriggerPredefinedModeCommand[1] = 0x51;
                 Byte[] retBuffer = new Byte[1024];
 
                 // Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -4025,8 +4025,8 @@ namespace Intermec.DataCollection
                         int configSize = 3;
                         Byte[] TriggerPredefinedModeCommand = new Byte[configSize];
 
-                        TriggerPredefinedModeCommand[0] = (byte)0x40;
-                        TriggerPredefinedModeCommand[1] = (byte)0x51;
+                        TriggerPredefinedModeCommand[0] = 0x40;
+                        TriggerPredefinedModeCommand[1] = 0x51;
                         TriggerPredefinedModeCommand[2] = (byte)value;
 
                         retValue = ControlCommandSettings(TriggerPredefinedModeCommand, configSize);
@@ -4062,8 +4062,8 @@ namespace Intermec.DataCollection
                 int CommandSize = 2;
                 Byte[] GetCurrentScene = new Byte[CommandSize];
 
-                GetCurrentScene[0] = (byte)0x7B;
-                GetCurrentScene[1] = (byte)0xC0;
+                GetCurrentScene[0] = 0x7B;
+                GetCurrentScene[1] = 0xC0;
                 int retBuffersize = 0;
                 byte[] retBuffer = new byte[200];
 
@@ -4107,8 +4107,8 @@ namespace Intermec.DataCollection
                 int configSize = 4 + CommandLen;
                 Byte[] CurrentSceneCommand = new Byte[configSize];
 
-                CurrentSceneCommand[0] = (byte)0x7B;
-                CurrentSceneCommand[1] = (byte)0xC0;
+                CurrentSceneCommand[0] = 0x7B;
+                CurrentSceneCommand[1] = 0xC0;
 
                 // Set length.
                 Byte[] ConfidenceLenByte = BitConverter.GetBytes(CommandLen);
@@ -5015,8 +5015,8 @@ namespace Intermec.DataCollection
             int retBufferSize = -1;
 
             // Some parameter of "GetConfigInfo" command are variable length for back compatibility so use "StatusReadCommand"
-            GetFocusConfigCommand[0] = (byte)0x6C;
-            GetFocusConfigCommand[1] = (byte)0xD0;
+            GetFocusConfigCommand[0] = 0x6C;
+            GetFocusConfigCommand[1] = 0xD0;
             bRet = ReadStatus(GetFocusConfigCommand, CommandSize, retBuffer, ref retBufferSize);
             // If the read fails, every focus field keeps its default of 0 or false, and each focus
             // getter and setter then throws METHOD_NOT_SUPPORTED.
@@ -5165,8 +5165,8 @@ namespace Intermec.DataCollection
                 Byte[] GetconfigCommand = new byte[configSize];
                 bool retValue;
                 retBuffer = new Byte[1024];
-                GetconfigCommand[0] = (byte)0x7B;
-                GetconfigCommand[1] = (byte)0x65;
+                GetconfigCommand[0] = 0x7B;
+                GetconfigCommand[1] = 0x65;
                 retValue = ReadConfigInfo(GetconfigCommand, configSize, retBuffer, ref retBufferSize);
                 if (retValue)
                 {
@@ -5202,8 +5202,8 @@ namespace Intermec.DataCollection
 
                 int configSize = 3;
                 Byte[] configCommand = new Byte[configSize];
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x65;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x65;
                 configCommand[2] = (byte)value;
 
                 try
@@ -5292,8 +5292,8 @@ namespace Intermec.DataCollection
 
             int controlSize = 3;
             Byte[] controlCommand = new Byte[controlSize];
-            controlCommand[0] = (byte)0x7B;
-            controlCommand[1] = (byte)0x65;
+            controlCommand[0] = 0x7B;
+            controlCommand[1] = 0x65;
             controlCommand[2] = (byte)Focus;
             // Uses the same two leading bytes as the FocusMethod setting, but goes through
             // ControlCommandSettings instead of SetConfigInfo.
@@ -5322,8 +5322,8 @@ namespace Intermec.DataCollection
                 bool retValue;
                 Byte[] retBuffer = new Byte[1024];
                 int retBufferSize = -1;
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x95;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x95;
                 retValue = ReadConfigInfo(configCommand, configSize, retBuffer, ref retBufferSize);
                 if (retValue)
                 {
@@ -5368,8 +5368,8 @@ namespace Intermec.DataCollection
                     Array.Reverse(byteBuf2);
                 }
 
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x95;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x95;
                 configCommand[2] = byteBuf2[0];
                 configCommand[3] = byteBuf2[1];
                 retValue = WriteConfigInfo(configCommand, configSize);
@@ -5395,8 +5395,8 @@ namespace Intermec.DataCollection
             int retBufferSize = -1;
 
             // Some parameter of "GetConfigInfo" command are variable length for back compatibility so use "StatusReadCommand"
-            GetFlashConfigCommand[0] = (byte)0x6C;
-            GetFlashConfigCommand[1] = (byte)0xD1;
+            GetFlashConfigCommand[0] = 0x6C;
+            GetFlashConfigCommand[1] = 0xD1;
             bRet = ReadStatus(GetFlashConfigCommand, CommandSize, retBuffer, ref retBufferSize);
             // Same reply layout as the focus configuration, but the flag byte has no single-focus
             // bit.
@@ -5566,8 +5566,8 @@ namespace Intermec.DataCollection
                 Byte[] GetconfigCommand = new byte[configSize];
                 bool retValue;
                 retBuffer = new Byte[1024];
-                GetconfigCommand[0] = (byte)0x7B;
-                GetconfigCommand[1] = (byte)0x66;
+                GetconfigCommand[0] = 0x7B;
+                GetconfigCommand[1] = 0x66;
                 retValue = ReadConfigInfo(GetconfigCommand, configSize, retBuffer, ref retBufferSize);
                 if (retValue)
                 {
@@ -5595,8 +5595,8 @@ namespace Intermec.DataCollection
 
                 int configSize = 3;
                 Byte[] configCommand = new Byte[configSize];
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x66;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x66;
                 configCommand[2] = (byte)value;
 
                 // Written only through the bool call, so there is no separate "not supported"
@@ -5625,8 +5625,8 @@ namespace Intermec.DataCollection
                 bool retValue;
                 Byte[] retBuffer = new Byte[1024];
                 int retBufferSize = -1;
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x96;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x96;
                 retValue = ReadConfigInfo(configCommand, configSize, retBuffer, ref retBufferSize);
                 if (retValue)
                 {
@@ -5667,8 +5667,8 @@ namespace Intermec.DataCollection
                     Array.Reverse(byteBuf2);
                 }
 
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x96;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x96;
                 configCommand[2] = byteBuf2[0];
                 configCommand[3] = byteBuf2[1];
                 retValue = WriteConfigInfo(configCommand, configSize);
@@ -5695,8 +5695,8 @@ namespace Intermec.DataCollection
             int retBufferSize = -1;
 
             // Some parameter of "GetConfigInfo" command are variable length for back compatibility so use "StatusReadCommand"
-            GetTorchConfigCommand[0] = (byte)0x6C;
-            GetTorchConfigCommand[1] = (byte)0xD2;
+            GetTorchConfigCommand[0] = 0x6C;
+            GetTorchConfigCommand[1] = 0xD2;
             bRet = ReadStatus(GetTorchConfigCommand, CommandSize, retBuffer, ref retBufferSize);
             if (bRet)
             {
@@ -5831,8 +5831,8 @@ namespace Intermec.DataCollection
                 Byte[] GetconfigCommand = new byte[configSize];
                 bool retValue;
                 retBuffer = new Byte[1024];
-                GetconfigCommand[0] = (byte)0x7B;
-                GetconfigCommand[1] = (byte)0x67;
+                GetconfigCommand[0] = 0x7B;
+                GetconfigCommand[1] = 0x67;
                 retValue = ReadConfigInfo(GetconfigCommand, configSize, retBuffer, ref retBufferSize);
                 if (retValue)
                 {
@@ -5860,8 +5860,8 @@ namespace Intermec.DataCollection
 
                 int configSize = 3;
                 Byte[] configCommand = new Byte[configSize];
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x67;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x67;
                 configCommand[2] = (byte)value;
 
                 bool retValue = WriteConfigInfo(configCommand, configSize);
@@ -5887,8 +5887,8 @@ namespace Intermec.DataCollection
                 bool retValue;
                 Byte[] retBuffer = new Byte[1024];
                 int retBufferSize = -1;
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x97;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x97;
                 retValue = ReadConfigInfo(configCommand, configSize, retBuffer, ref retBufferSize);
                 if (retValue)
                 {
@@ -5927,8 +5927,8 @@ namespace Intermec.DataCollection
                     Array.Reverse(byteBuf2);
                 }
 
-                configCommand[0] = (byte)0x7B;
-                configCommand[1] = (byte)0x97;
+                configCommand[0] = 0x7B;
+                configCommand[1] = 0x97;
                 configCommand[2] = byteBuf2[0];
                 configCommand[3] = byteBuf2[1];
                 retValue = WriteConfigInfo(configCommand, configSize);
@@ -5954,8 +5954,8 @@ namespace Intermec.DataCollection
 
             int controlSize = 3;
             Byte[] controlCommand = new Byte[controlSize];
-            controlCommand[0] = (byte)0x7B;
-            controlCommand[1] = (byte)0x67;
+            controlCommand[0] = 0x7B;
+            controlCommand[1] = 0x67;
             controlCommand[2] = (byte)TorchStatus;
             // Uses the same two leading bytes as TorchMethod, but goes through
             // ControlCommandSettings instead of SetConfigInfo.
@@ -6040,8 +6040,8 @@ namespace Intermec.DataCollection
                     int CommandSize = 2;
                     Byte[] GetImagingCapability = new Byte[CommandSize];
 
-                    GetImagingCapability[0] = (byte)0x77;
-                    GetImagingCapability[1] = (byte)0x40;
+                    GetImagingCapability[0] = 0x77;
+                    GetImagingCapability[1] = 0x40;
                     Byte[] retBuffer = new Byte[1024];
 
                     //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
@@ -6101,8 +6101,8 @@ namespace Intermec.DataCollection
             double imgProVersion = 0;
 
 
-            cmdBuf[0] = (byte)(0x20);
-            cmdBuf[1] = (byte)(0x80);
+            cmdBuf[0] = 0x20;
+            cmdBuf[1] = 0x80;
             boolvalue = GetImageConditioningStatus(cmdBuf, CommandSize, retBuffer, ref retBufferSize);
 
             if (boolvalue)
