@@ -319,7 +319,7 @@ namespace Intermec.DataCollection
                     // below disposes the component. The event thread is then never started.
                     if (!SupportDocumentCapture && !SupportImageCapture && !SupportSignatureCapture)
                     {
-                        DocCapResult = Intermec.DataCollection.DocumentCapture.METHOD_NOT_SUPPORTED;
+                        DocCapResult = METHOD_NOT_SUPPORTED;
                     }
                     // Must run before the Create*Command calls, which branch on the color conversion
                     // flags it sets. Those flags are read through getters that require
@@ -423,17 +423,17 @@ namespace Intermec.DataCollection
                 // -2147024891.
                 if (unchecked((int)E_ACCESSDENIED) == retValue)
                 {
-                    DocCapResult = Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_ALREADY_IN_USED;
+                    DocCapResult = DOCUMENT_CAPTURE_ALREADY_IN_USED;
 
                 }
                 else if (unchecked((int)E_ITCADC_DISABLED_BY_DEVICE_MENAGEMENT) == retValue)
                 {
-                    DocCapResult = Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_LOAD_DISABLED;
+                    DocCapResult = DOCUMENT_CAPTURE_LOAD_DISABLED;
 
                 }
                 else
                 {
-                    DocCapResult = Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_OPEN_FAILURE;
+                    DocCapResult = DOCUMENT_CAPTURE_OPEN_FAILURE;
 
                 }
             }
@@ -1901,243 +1901,243 @@ namespace Intermec.DataCollection
                 {
                     switch (_lasthResult)
                     {
-                        case (int)Intermec.DataCollection.DocumentCapture.NO_ITCIMAGER_DRIVER:
+                        case NO_ITCIMAGER_DRIVER:
                             // This text reads MDIImageConditioning, which exists only when
                             // document capture was supported at open.
                             message = "Document capture requires firmware version 1.0 or higher. Current firmware version is " + MDIImageConditioning.CurrentImageConditioningVersion + ". Please upgrade the firmware.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.IMAGE_CONDITIONING_COMMAND_FAIL:
+                        case IMAGE_CONDITIONING_COMMAND_FAIL:
                             message = "Failed creating image conditioning setting command";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_NOT_SUPPORT_DOCUMENT_CAPTURE:
+                        case DOCUMENT_CAPTURE_NOT_SUPPORT_DOCUMENT_CAPTURE:
                             message = "Document Capture is not supported";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_ALREADY_IN_USED:
+                        case DOCUMENT_CAPTURE_ALREADY_IN_USED:
                             message = "A Imager instance is already running. Please close that instance.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_LOAD_DISABLED:
+                        case DOCUMENT_CAPTURE_LOAD_DISABLED:
                             message = "Imager is disabled by policy.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_OPEN_FAILURE:
+                        case DOCUMENT_CAPTURE_OPEN_FAILURE:
                             message = "Can not open Imager";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.DOCUMENT_CAPTURE_NOT_SUPPORT_CAMERA:
+                        case DOCUMENT_CAPTURE_NOT_SUPPORT_CAMERA:
                             message = "Camera is not supported";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.FILE_LOC_MAX_LEN_EXCEED:
+                        case FILE_LOC_MAX_LEN_EXCEED:
                             message = "File path exceed 200 characters";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.MI_E_INVALID_INPUT_STRING:
+                        case MI_E_INVALID_INPUT_STRING:
                             message = "Invalid image source string.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_FILE_LOC_FAIL:
+                        case GET_FILE_LOC_FAIL:
                             message = "Failed get the file location.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FILE_LOC_FAIL:
+                        case SET_FILE_LOC_FAIL:
                             message = "Failed set the file location.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_FILE_NAME_FAIL:
+                        case GET_FILE_NAME_FAIL:
                             message = "Failed get the file name.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FILE_NAME_FAIL:
+                        case SET_FILE_NAME_FAIL:
                             message = "Failed set the file name.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_MEM_LIMIT_FAIL:
+                        case GET_MEM_LIMIT_FAIL:
                             message = "Failed get the memory limit.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_MEM_LIMIT_FAIL:
+                        case SET_MEM_LIMIT_FAIL:
                             message = "Failed set the memory limit.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_MAX_FILE_NUM_FAIL:
+                        case GET_MAX_FILE_NUM_FAIL:
                             message = "Failed get the Max file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_MAX_FILE_NUM_FAIL:
+                        case SET_MAX_FILE_NUM_FAIL:
                             message = "Failed set the Max file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_NEXT_FILE_NUM_FAIL:
+                        case GET_NEXT_FILE_NUM_FAIL:
                             message = "Failed get the next file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_NEXT_FILE_NUM_FAIL:
+                        case SET_NEXT_FILE_NUM_FAIL:
                             message = "Failed set the next file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_ENABLE_DOC_CAPTURE_FAIL:
+                        case GET_ENABLE_DOC_CAPTURE_FAIL:
                             message = "Failed get the document capture enabling status.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_ENABLE_DOC_CAPTURE_FAIL:
+                        case SET_ENABLE_DOC_CAPTURE_FAIL:
                             message = "Failed set the document capture enabling value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_FOCUS_CHECK_FAIL:
+                        case GET_FOCUS_CHECK_FAIL:
                             message = "Failed get the focus check value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FOCUS_CHECK_FAIL:
+                        case SET_FOCUS_CHECK_FAIL:
                             message = "Failed set the focus check value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_IMAGE_AREA_CAPTURE_RATIO_FAIL:
+                        case GET_IMAGE_AREA_CAPTURE_RATIO_FAIL:
                             message = "Failed get the image area capture ratio value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_IMAGE_AREA_CAPTURE_RATIO_FAIL:
+                        case SET_IMAGE_AREA_CAPTURE_RATIO_FAIL:
                             message = "Failed set the image area capture ratio value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_PERSPECTIVE_CORRECTION_FAIL:
+                        case GET_PERSPECTIVE_CORRECTION_FAIL:
                             message = "Failed get the Perspective Correction value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_PERSPECTIVE_CORRECTION_FAIL:
+                        case SET_PERSPECTIVE_CORRECTION_FAIL:
                             message = "Failed set the Perspective Correction value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_ILLUM_LEVEL_FAIL:
+                        case GET_ILLUM_LEVEL_FAIL:
                             message = "Failed get the illumination level value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_ILLUM_LEVEL_FAIL:
+                        case SET_ILLUM_LEVEL_FAIL:
                             message = "Failed set the illumination level value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_COORDINATES_FAIL:
+                        case SET_COORDINATES_FAIL:
                             message = "Failed set coordinates value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_VIEWFINDER_ENABLE_FAIL:
+                        case GET_VIEWFINDER_ENABLE_FAIL:
                             message = "Failed get the View Finder status.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_VIEWFINDER_ENABLE_FAIL:
+                        case SET_VIEWFINDER_ENABLE_FAIL:
                             message = "Failed set the View Finder status.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_SNAPSHOT_FILE_NAME_FAIL:
+                        case GET_SNAPSHOT_FILE_NAME_FAIL:
                             message = "Failed get the snapshot file name.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_SNAPSHOT_FILE_NAME_FAIL:
+                        case SET_SNAPSHOT_FILE_NAME_FAIL:
                             message = "Failed set the snapshot file name.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_SNAPSHOT_MAX_FILE_NUM_FAIL:
+                        case GET_SNAPSHOT_MAX_FILE_NUM_FAIL:
                             message = "Failed get the snapshot max file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_SNAPSHOT_MAX_FILE_NUM_FAIL:
+                        case SET_SNAPSHOT_MAX_FILE_NUM_FAIL:
                             message = "Failed set the snapshot max file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_SNAPSHOT_NEXT_FILE_NUM_FAIL:
+                        case GET_SNAPSHOT_NEXT_FILE_NUM_FAIL:
                             message = "Failed get the snapshot next file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_SNAPSHOT_NEXT_FILE_NUM_FAIL:
+                        case SET_SNAPSHOT_NEXT_FILE_NUM_FAIL:
                             message = "Failed set the snapshot next file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_ENABLE_GPS_FAIL:
+                        case GET_ENABLE_GPS_FAIL:
                             message = "Failed get the enable location status.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_ENABLE_GPS_FAIL:
+                        case SET_ENABLE_GPS_FAIL:
                             message = "Failed set the enable location value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_TRIG_PRE_MODE_FAIL:
+                        case GET_TRIG_PRE_MODE_FAIL:
                             message = "Failed get TriggerPredefinedMode value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_TRIG_PRE_MODE_FAIL:
+                        case SET_TRIG_PRE_MODE_FAIL:
                             message = "Failed set TriggerPredefinedMode value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_SNAPSHOT_NOTIFICATION_FAIL:
+                        case GET_SNAPSHOT_NOTIFICATION_FAIL:
                             message = "Failed get Snapshot notification value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_SNAPSHOT_NOTIFICATION_FAIL:
+                        case SET_SNAPSHOT_NOTIFICATION_FAIL:
                             message = "Failed set Snapshot notification value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SNAPSHOT_FAIL:
+                        case SNAPSHOT_FAIL:
                             message = "Failed on SnapShot.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_BUTTON_ACTION_FAIL:
+                        case GET_BUTTON_ACTION_FAIL:
                             message = "Failed on GetButtonAction.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_BUTTON_ACTION_FAIL:
+                        case SET_BUTTON_ACTION_FAIL:
                             message = "Failed on SetButtonAction.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_FOCUS_METHOD_FAIL:
+                        case GET_FOCUS_METHOD_FAIL:
                             message = "Failed get FocusMethod.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FOCUS_METHOD_FAIL:
+                        case SET_FOCUS_METHOD_FAIL:
                             message = "Failed set FocusMethod.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_FOCUS_SETTING_FAIL:
+                        case GET_FOCUS_SETTING_FAIL:
                             message = "Failed get FocusSetting.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FOCUS_SETTING_FAIL:
+                        case SET_FOCUS_SETTING_FAIL:
                             message = "Failed set FocusSetting.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FOCUS_CONTROL_FAIL:
+                        case SET_FOCUS_CONTROL_FAIL:
                             message = "Failed set FocusControl.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_FLASH_METHOD_FAIL:
+                        case GET_FLASH_METHOD_FAIL:
                             message = "Failed get FlashMethod.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FLASH_METHOD_FAIL:
+                        case SET_FLASH_METHOD_FAIL:
                             message = "Failed set FlashMethod.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_FLASH_SETTING_FAIL:
+                        case GET_FLASH_SETTING_FAIL:
                             message = "Failed get FlashSetting.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_FLASH_SETTING_FAIL:
+                        case SET_FLASH_SETTING_FAIL:
                             message = "Failed set FlashSetting.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.MANUAL_FLASH_CONTROL:
+                        case MANUAL_FLASH_CONTROL:
                             message = "Failed on ManualFlashControl.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_TORCH_METHOD_FAIL:
+                        case GET_TORCH_METHOD_FAIL:
                             message = "Failed get TorchMethod.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_TORCH_METHOD_FAIL:
+                        case SET_TORCH_METHOD_FAIL:
                             message = "Failed set TorchMethod.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_TORCH_INTENSITY_SETTING_FAIL:
+                        case GET_TORCH_INTENSITY_SETTING_FAIL:
                             message = "Failed get TorchIntensitySetting.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_TORCH_INTENSITY_SETTING_FAIL:
+                        case SET_TORCH_INTENSITY_SETTING_FAIL:
                             message = "Failed set TorchIntensitySetting.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.MANUAL_TORCH_CONTROL:
+                        case MANUAL_TORCH_CONTROL:
                             message = "Failed set ManualTorchControl.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_TRIG_ENABLE_FAIL:
+                        case GET_TRIG_ENABLE_FAIL:
                             message = "Failed get TiggerEnable status.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_TRIG_ENABLE_FAIL:
+                        case SET_TRIG_ENABLE_FAIL:
                             message = "Failed set TiggerEnable status.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.INVALID_PARAMETER:
+                        case INVALID_PARAMETER:
                             message = "Invalid values";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.OPTION_NOT_SUPPORTED:
+                        case OPTION_NOT_SUPPORTED:
                             message = "Option is not supported";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_NEXT_SIG_NUM_FAIL:
+                        case GET_NEXT_SIG_NUM_FAIL:
                             message = "Failed get the Signature next file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_NEXT_SIG_NUM_FAIL:
+                        case SET_NEXT_SIG_NUM_FAIL:
                             message = "Failed set the Signature next file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_MAX_SIG_NUM_FAIL:
+                        case GET_MAX_SIG_NUM_FAIL:
                             message = "Failed get the Signature max file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_MAX_SIG_NUM_FAIL:
+                        case SET_MAX_SIG_NUM_FAIL:
                             message = "Failed set the Signature max file number value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_SIG_TEMP_FAIL:
+                        case GET_SIG_TEMP_FAIL:
                             message = "Failed get the Signature file name template.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_SIG_TEMP_FAIL:
+                        case SET_SIG_TEMP_FAIL:
                             message = "Failed set the Signature file name template.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_SIG_NOTI_FAIL:
+                        case GET_SIG_NOTI_FAIL:
                             message = "Failed get Signatuer notification value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_SIG_NOTI_FAIL:
+                        case SET_SIG_NOTI_FAIL:
                             message = "Failed get Signatuer notification value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.METHOD_NOT_SUPPORTED:
+                        case METHOD_NOT_SUPPORTED:
                             message = "Method/Property is not supported";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.CANCEL_SIG_FAIL:
+                        case CANCEL_SIG_FAIL:
                             message = "Failed on cancel siganture capture request.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.GET_CURRENT_SCENE_FAIL:
+                        case GET_CURRENT_SCENE_FAIL:
                             message = "Failed get CurrentScene value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.SET_CURRENT_SCENE_FAIL:
+                        case SET_CURRENT_SCENE_FAIL:
                             message = "Failed set CurrentScene value.";
                             break;
-                        case (int)Intermec.DataCollection.DocumentCapture.OPTION_IS_NOT_SUPPORTED:
+                        case OPTION_IS_NOT_SUPPORTED:
                             message = "Option is not supported.";
                             break;
                         // -120 has no text of its own. The message field keeps whatever an earlier
@@ -2155,7 +2155,7 @@ namespace Intermec.DataCollection
                     // Only NO_ITCIMAGER_DRIVER gets the firmware exception type. Callers can catch
                     // a firmware problem separately from every other failure, which all arrive as
                     // DocumentCaptureException.
-                    if (_lasthResult == (int)Intermec.DataCollection.DocumentCapture.NO_ITCIMAGER_DRIVER)
+                    if (_lasthResult == NO_ITCIMAGER_DRIVER)
                         throw new DocumentCaptureFirmwareSupportException(_lasthResult, message);
                     else
                         throw new DocumentCaptureException(_lasthResult, message);
@@ -2444,7 +2444,7 @@ namespace Intermec.DataCollection
                     // reported as SET_MEM_LIMIT_FAIL.
                     if (value < 0)
                     {
-                        DocCapResult = (int)Intermec.DataCollection.DocumentCapture.INVALID_PARAMETER;
+                        DocCapResult = INVALID_PARAMETER;
                     }
 
                     _FolderMemoryLimit = value;
