@@ -275,7 +275,7 @@ namespace Intermec.DataCollection
             }
 
             _InstanceHandle = 0;
-            ImageSource = inputImageSource.ToString();
+            ImageSource = inputImageSource;
             try
             {
                 StringBuilder MySource = new StringBuilder(ImageSource);  //Only able for MDI 5.0 and later.
@@ -1454,9 +1454,7 @@ namespace Intermec.DataCollection
                         // value lies outside the 1 to 2 range that the public
                         // SignatureNotification setter allows. Any exception here is dropped, so
                         // the close below always runs.
-                        int zero = Convert.ToInt32(0);
-                        StringBuilder szZero = new StringBuilder(zero.ToString());
-                        SetPDCAttribute(7, szZero);
+                        SetPDCAttribute((int)CaptureAttributeID.SIGCAP_NOTIFICATION, new StringBuilder("0"));
                     }
                 }
                 catch (Exception e)
@@ -2282,8 +2280,6 @@ namespace Intermec.DataCollection
                     // A null value throws NullReferenceException inside the try, and it is
                     // reported as SET_FILE_LOC_FAIL.
                     string myStr = value.Trim();
-                    string noLastSlashStr;
-                    myStr.Trim();
 
                     if (myStr.Length > 0)
                     {
@@ -2293,9 +2289,7 @@ namespace Intermec.DataCollection
                         // back, so it stays "\".
                         while (myStr.EndsWith("\\"))
                         {
-                            noLastSlashStr = myStr.Remove(myStr.Length - 1, 1);
-                            noLastSlashStr.Trim();
-                            myStr = noLastSlashStr;
+                            myStr = myStr.Remove(myStr.Length - 1, 1);
                         }
                         if (!myStr.StartsWith("\\"))
                         {
@@ -4111,19 +4105,18 @@ namespace Intermec.DataCollection
                 CurrentSceneCommand[1] = 0xC0;
 
                 // Set length.
-                Byte[] ConfidenceLenByte = BitConverter.GetBytes(CommandLen);
+                Byte[] SceneLenByte = BitConverter.GetBytes(CommandLen);
                 if (BitConverter.IsLittleEndian)
                 {
-                    Array.Reverse(ConfidenceLenByte);
+                    Array.Reverse(SceneLenByte);
                 }
-                CurrentSceneCommand[2] = ConfidenceLenByte[0];
-                CurrentSceneCommand[3] = ConfidenceLenByte[1];
+                CurrentSceneCommand[2] = SceneLenByte[0];
+                CurrentSceneCommand[3] = SceneLenByte[1];
 
-                Byte[] ConfidenceValueByte = new Byte[CommandLen];
                 // ASCII encoding yields one byte per character, with '?' for characters outside
                 // ASCII. The byte count therefore always equals CommandLen.
-                ConfidenceValueByte = System.Text.Encoding.ASCII.GetBytes(value);
-                ConfidenceValueByte.CopyTo(CurrentSceneCommand, 4);
+                Byte[] SceneValueByte = System.Text.Encoding.ASCII.GetBytes(value);
+                SceneValueByte.CopyTo(CurrentSceneCommand, 4);
 
                 if (!SetConfigInfo(CurrentSceneCommand, configSize))
                 {
@@ -6047,9 +6040,7 @@ namespace Intermec.DataCollection
                     //Initialize device retBufferSize to -1 to check weather function call succeed or not by API author
                     int retBufferSize = -1;
 
-                    bool temp = GetConfigInfo(GetImagingCapability, CommandSize, retBuffer, ref retBufferSize);
-
-                    if (temp)
+                    if (GetConfigInfo(GetImagingCapability, CommandSize, retBuffer, ref retBufferSize))
                     {
                         SupportEMDIData = true;
                     }
@@ -6110,12 +6101,11 @@ namespace Intermec.DataCollection
                 // The version is byte 2 plus byte 3 divided by 10. For example, 1 and 1 give 1.1,
                 // and 2 and 0 give 2.0. A byte 3 of 10 or more spills into the integer part: 1 and
                 // 12 give 2.2.
-                imgProVersion = (double)retBuffer[2] + (double)(retBuffer[3] / 10.0);
+                imgProVersion = retBuffer[2] + retBuffer[3] / 10.0;
 
             }
             else
             {
-                boolvalue = false;
                 // A failed status read gives version 0, which turns color conversion off.
                 imgProVersion = 0;
             }
@@ -6196,11 +6186,7 @@ namespace Intermec.DataCollection
 
         public bool WriteStatusCommand(Byte[] InputCommand, int InputCommandSize)
         {
-            bool boolvalue = false;
-
-            boolvalue = ControlCommandSettings(InputCommand, InputCommandSize);
-            
-            return boolvalue;
+            return ControlCommandSettings(InputCommand, InputCommandSize);
         }
 
         /// <summary>
@@ -6233,11 +6219,7 @@ namespace Intermec.DataCollection
         /// <returns>On success, WriteConfigInfo returns true. On failure, WriteConfigInfo returns false.</returns>
         public bool WriteConfigInfo(Byte[] InputCommand, int InputCommandSize)
         {
-            bool boolvalue = false;
-
-            boolvalue = SetConfigInfo(InputCommand, InputCommandSize);
-            
-            return boolvalue;
+            return SetConfigInfo(InputCommand, InputCommandSize);
         }
 
         /// <summary>
@@ -6248,10 +6230,8 @@ namespace Intermec.DataCollection
         /// <returns>0 on success, 131 when not supported, another error value on failure.</returns>
         public int WriteConfigInfo2(Byte[] InputCommand, int InputCommandSize)
         {
-            int boolvalue = 0;
             // 0 is success, 131 (NOT_SUPPORT) means not supported, and anything else is a failure.
-            boolvalue = SetConfigInfo2(InputCommand, InputCommandSize);
-            return boolvalue;
+            return SetConfigInfo2(InputCommand, InputCommandSize);
         }
 
         #endregion MI-2.4 models informations
