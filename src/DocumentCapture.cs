@@ -1854,7 +1854,7 @@ namespace Intermec.DataCollection
         /// <summary>
         /// DocumentCapture component return code value: Method/Property is not supported.
         /// </summary>
-        private const int METHOD_NOT_SUPPORTED = -110; // DOCCAP_NOT_SUPPORT
+        internal const int METHOD_NOT_SUPPORTED = -110; // DOCCAP_NOT_SUPPORT
         /// <summary>
         /// DocumentCapture component return code value: Failed on cancel siganture capture request.
         /// </summary>

@@ -225,7 +225,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // Image conditioning values are handled by the ImageConditioning instance built in
                 // the constructor for this scenario.
@@ -237,7 +237,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.ContrastEnhancement = value;
             }
@@ -254,7 +254,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.TextEnhancement;
             }
@@ -264,7 +264,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.TextEnhancement = value;
             }
@@ -281,7 +281,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.ImageRotation;
             }
@@ -291,7 +291,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.ImageRotation = value;
             }
@@ -308,7 +308,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.NoiseReduction;
             }
@@ -318,7 +318,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.NoiseReduction = value;
             }
@@ -335,7 +335,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.ImageLightingCorrection;
             }
@@ -345,7 +345,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.ImageLightingCorrection = value;
             }
@@ -363,7 +363,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.Brightness;
             }
@@ -373,7 +373,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.Brightness = value;
             }
@@ -390,7 +390,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.ColorMode;
             }
@@ -400,7 +400,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.ColorMode = value;
             }
@@ -417,7 +417,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.ColorModeBrightnessThreshold;
             }
@@ -427,7 +427,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.ColorModeBrightnessThreshold = value;
             }
@@ -444,7 +444,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.OutputCompression;
             }
@@ -454,7 +454,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.OutputCompression = value;
             }
@@ -471,7 +471,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 return this.SignatureImageConditioning.OutputCompressionQuality;
             }
@@ -481,7 +481,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 this.SignatureImageConditioning.OutputCompressionQuality = value;
             }
@@ -503,7 +503,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -536,7 +536,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // Only Disabled (0) through Framing (2) are accepted.
                 TestValues((int)value, (int)EnableType.Disabled,
@@ -576,7 +576,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -607,7 +607,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // The upper limit is the number 76 rather than an enum member, so values between
                 // the named identifiers are also accepted.
@@ -643,7 +643,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -688,7 +688,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
 
                 // The limit of 65535 matches the two bytes sent, so no accepted value loses bits.
@@ -737,7 +737,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
 
                 byte[] txBytes = new byte[2];
@@ -772,12 +772,12 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // Masks of 0 to 26 characters are accepted, so an empty string is allowed and is
                 // sent with a length byte of 0. A null value throws at .Length before anything is
                 // sent.
-                TestValues(value.Length,(int)0,26, "ScenarioBarcodeMask");
+                TestValues(value.Length, 0, 26, "ScenarioBarcodeMask");
 
                 // The buffer is sized generously, but at most 4 + 26 = 30 bytes are ever filled.
                 byte[] txBytes = new byte[255];
@@ -789,22 +789,21 @@ namespace Intermec.DataCollection
                 txBytes[indexPayload++] = 0x76;
                 txBytes[indexPayload++] = scenarioIndex;
 
-                int tmp1 = value.Length;
+                int maskLength = value.Length;
 
-                byte[] b = new byte[tmp1];
                 System.Text.ASCIIEncoding a = new System.Text.ASCIIEncoding();
 
                 // ASCIIEncoding produces exactly one byte per character, and a non-ASCII character
                 // becomes '?'. Because of this, the byte count always matches value.Length, which
                 // is what the length byte carries.
-                b = a.GetBytes(value);
+                byte[] b = a.GetBytes(value);
 
                 // The length is sent as two bytes, high byte first. With at most 26 characters the
                 // high byte is always 0.
                 txBytes[indexPayload++] = 0;
-                txBytes[indexPayload++] = (byte)(tmp1);
+                txBytes[indexPayload++] = (byte)(maskLength);
 
-                for (int tmpIndex = 0; tmpIndex < tmp1; tmpIndex++)
+                for (int tmpIndex = 0; tmpIndex < maskLength; tmpIndex++)
                     txBytes[indexPayload++] = b[tmpIndex];
 
                 // Only indexPayload bytes are sent, not the 255-byte buffer. Example: a
@@ -832,7 +831,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
 
                 byte[] txBytes = new byte[2];
@@ -871,11 +870,11 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // Unlike the text mask, a binary mask must hold 1 to 26 bytes. A null array throws
                 // at .Length.
-                TestValues(value.Length, (int)1, 26, "ScenarioBarcodeBinaryMask");
+                TestValues(value.Length, 1, 26, "ScenarioBarcodeBinaryMask");
 
                 byte[] txBytes = new byte[255];
                 int indexPayload = 0;
@@ -886,14 +885,14 @@ namespace Intermec.DataCollection
                 txBytes[indexPayload++] = 0x76;
                 txBytes[indexPayload++] = scenarioIndex;
 
-                int tmp1 = value.Length;
+                int maskLength = value.Length;
 
                 txBytes[indexPayload++] = 0;
-                txBytes[indexPayload++] = (byte)(tmp1);
+                txBytes[indexPayload++] = (byte)(maskLength);
 
                 // The bytes are copied verbatim, so values above 0x7F are kept. The text setter
                 // would turn those into '?'.
-                for (int tmpIndex = 0; tmpIndex < tmp1; tmpIndex++)
+                for (int tmpIndex = 0; tmpIndex < maskLength; tmpIndex++)
                     txBytes[indexPayload++] = value[tmpIndex];
 
                 bool txReturn =
@@ -915,7 +914,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -956,7 +955,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
 
                 // The range 0 to 65535 fits the two big-endian bytes sent below.
@@ -997,7 +996,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1039,7 +1038,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // The error message names this property "BarcodeHeight".
                 TestValues(value, 0,
@@ -1079,7 +1078,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1121,13 +1120,13 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // The range check runs before anything is sent, so an out-of-range value never
                 // reaches the device. The lower limit is -32767, so -32768 is rejected even though
                 // it fits in 16 bits.
-                TestValues(value, (int)-32767,
-                       (int)32767, "HorizontalOffset");
+                TestValues(value, -32767,
+                       32767, "HorizontalOffset");
 
                 int txSize = 2 + 2; //four bytes
                 byte[] txBytes = new byte[txSize];
@@ -1164,7 +1163,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1205,10 +1204,10 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
-                TestValues(value, (int)-32767,
-                      (int)32767, "ScenarioVerticalOffset");
+                TestValues(value, -32767,
+                      32767, "ScenarioVerticalOffset");
 
                 int txSize = 2 + 2; //four bytes
                 byte[] txBytes = new byte[txSize];
@@ -1245,7 +1244,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1286,7 +1285,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 TestValues(value, 0,
                     65535, "ScenarioAreaWidth");
@@ -1325,7 +1324,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1366,7 +1365,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 TestValues(value, 0,
                     65535, "ScenarioAreaHeight");
@@ -1405,7 +1404,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1434,7 +1433,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // Accepts Disabled (0) through Both (3).
                 TestValues((int)value, (int)AutomaticCorrectionType.Disabled,
@@ -1468,7 +1467,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1497,7 +1496,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // Accepts Disabled (0) through High (2).
                 TestValues((int)value, (int)FocusType.Disabled,
@@ -1531,7 +1530,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1561,7 +1560,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // The ratio is sent as a single byte, so its range of 0 to 100 always fits.
                 TestValues(value, 0,
@@ -1597,7 +1596,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 byte[] txBytes = new byte[2];
                 //scenario capture 0 to 3
@@ -1627,7 +1626,7 @@ namespace Intermec.DataCollection
                     (DocumentCapture.DocCalledDispose))
                     throw new System.NullReferenceException();
                 if (!DocumentCapture.SupportDocSigatureCaptureData)
-                    throw new DocumentCaptureException(-110,
+                    throw new DocumentCaptureException(DocumentCapture.METHOD_NOT_SUPPORTED,
                        "Signature capture is not supported");
                 // Accepts Disabled (0) through Fixed_4Pixels (5).
                 TestValues((int)value, (int)ProjectiveMappingResolutionType.Disabled,
@@ -1665,17 +1664,17 @@ namespace Intermec.DataCollection
             // When this method returns it always returns true. An out-of-range value throws
             // ArgumentException instead of returning false, and the message carries the property
             // name, the limits and the value.
-            bool error = true;
+            bool valid = true;
             // Both limits are inclusive.
             if ((value < min) || (value > max))
             {
-                error = false;
+                valid = false;
                 throw new System.ArgumentException
                     ("Invalid Input Exception - Property Name: " + PropertieName
                      + ", allowed value: " + min.ToString() + " - " + max.ToString()
                      + ", current Value: " + value.ToString());
             }
-            return error;
+            return valid;
         }
 
         /// <summary>
@@ -1689,16 +1688,16 @@ namespace Intermec.DataCollection
         {
             // This is the same check for Int16 values, and it also throws rather than returning
             // false.
-            bool error = true;
+            bool valid = true;
             if ((value < min) || (value > max))
             {
-                error = false;
+                valid = false;
                 throw new System.ArgumentException
                     ("Invalid Input Exception - Property Name: " + PropertieName
                      + ", allowed value: " + min.ToString() + " - " + max.ToString()
                      + ", current Value: " + value.ToString());
             }
-            return error;
+            return valid;
         }
 
         /// <summary>
@@ -1712,16 +1711,16 @@ namespace Intermec.DataCollection
         {
             // This is the same check for unsigned values. With min 0 the lower test can never
             // fail.
-            bool error = true;
+            bool valid = true;
             if ((value < min) || (value > max))
             {
-                error = false;
+                valid = false;
                 throw new System.ArgumentException
                     ("Invalid Input Exception - Property Name: " + PropertieName
                      + ", allowed value: " + min.ToString() + " - " + max.ToString()
                      + ", current Value: " + value.ToString());
             }
-            return error;
+            return valid;
         }
 
         #region Document Signature Capture Enums
