@@ -644,11 +644,10 @@ internal static extern bool GetImageConditioningStatus([MarshalAs(UnmanagedType.
         /// </summary>
         int GetParameterByteNumber(byte ByteID)
         {
-            int k = (int)ByteID;
             int myLockBit = 0;
             int mySizeBit = 0;
 
-            if (( k & 0x80) != 0)
+            if (( ByteID & 0x80) != 0)
             {
                 mySizeBit = 1;
             }
@@ -658,7 +657,7 @@ internal static extern bool GetImageConditioningStatus([MarshalAs(UnmanagedType.
             }
 
             
-            if (( k & 0x40) != 0)
+            if (( ByteID & 0x40) != 0)
             {
                 myLockBit = 1;
             }
@@ -1004,10 +1003,10 @@ internal static extern bool GetImageConditioningStatus([MarshalAs(UnmanagedType.
         /// <summary>
         /// This function gets the current firmware version of the image conditioning (x.y).
         /// </summary>
-        /// <param name="num1">Reference to contain "x" in x.y</param>
-        /// <param name="num2">Reference to contain "y" in x.y</param>
+        /// <param name="MajorNumber">Reference to contain "x" in x.y</param>
+        /// <param name="MinorNumber">Reference to contain "y" in x.y</param>
         /// <returns>TRUE = Success, FALSE = Failure.</returns>
-        public bool ImageConditioningVersion(ref int num1, ref int num2)
+        public bool ImageConditioningVersion(ref int MajorNumber, ref int MinorNumber)
         {
             bool brc = false;
 
@@ -1028,9 +1027,9 @@ internal static extern bool GetImageConditioningStatus([MarshalAs(UnmanagedType.
             if (brc)
             {
                 //Version (Major number)
-                num1 = retBuffer[2];
+                MajorNumber = retBuffer[2];
                 //Version (Minor number)
-                num2 = retBuffer[3];
+                MinorNumber = retBuffer[3];
             }
             else
             {
@@ -1050,9 +1049,9 @@ internal static extern bool GetImageConditioningStatus([MarshalAs(UnmanagedType.
         /// <returns>TRUE = Imager alive, FALSE = Imager not available</returns>
         public bool ImageConditioningAvailable()
         {
-            int num1 =0;
-            int num2 = 0;
-            return ImageConditioningVersion(ref num1,ref num2);
+            int majorNumber =0;
+            int minorNumber = 0;
+            return ImageConditioningVersion(ref majorNumber,ref minorNumber);
         }
 
 
